@@ -34,15 +34,15 @@ namespace autoLoginV3
             return Aceess.DataSet("select * from url where UrlName='" + (name ?? string.Empty).Replace("'", "''") + "'", "LinkNmae").Tables[0].Rows[0]["HTTP123"].ToString();
         }
 
-        public DataRow Read(string sql)
+        public DataRow Read(string sql, params object[] values)
         {
             // Throws when the query returns no rows.
-            return Aceess.DataSet(sql, "Login").Tables[0].Rows[0];
+            return Aceess.DataSet(sql, "Login", values).Tables[0].Rows[0];
         }
 
-        public void Add(string sql)
+        public void Add(string sql, params object[] values)
         {
-            Aceess.ExecuteNonQuery(sql);
+            Aceess.ExecuteNonQuery(sql, values);
         }
 
         public void DeleteUser(string ID)
