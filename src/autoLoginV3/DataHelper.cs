@@ -57,9 +57,9 @@ namespace autoLoginV3
             access.ExecuteNonQuery(sql);
         }
 
-        public void DeleteBm(string bm)
+        public void DeleteLink(string name)
         {
-            string sql = "delete from  url where UrlName='" + (bm ?? string.Empty).Replace("'", "''") + "'";
+            string sql = "delete from  url where UrlName='" + (name ?? string.Empty).Replace("'", "''") + "'";
             access.ExecuteNonQuery(sql);
         }
     }

@@ -28,7 +28,7 @@ namespace autoLoginV3
             {
                 new Label { Text = "网站", AutoSize = true }, links, new Label { Text = "网址", AutoSize = true }, link,
                 MakeButton("添加网站", delegate { data.Add("insert into url (UrlName, HTTP123) values (?, ?)", links.Text, link.Text); Reload(); }),
-                MakeButton("删除网站", delegate { data.DeleteBm(links.Text); Reload(); }),
+                MakeButton("删除网站", delegate { data.DeleteLink(links.Text); Reload(); }),
                 new Label { Text = "用户名", AutoSize = true }, user, new Label { Text = "密码", AutoSize = true }, pwd,
                 MakeButton("添加账号", delegate { data.Add("insert into QQAABBCCKK (UrlName, NAME123, PWD123) values (?, ?, ?)", links.Text, user.Text, pwd.Text); Reload(); }),
                 MakeButton("删除账号", delegate { data.DeleteUser(SelectedID()); Reload(); }),

@@ -23,7 +23,7 @@ namespace autoLoginV3.Tests
             data.Add("insert into url (UrlName, HTTP123) values (?, ?)", "Tom's", "http://localhost/a");
             Assert.Equal(new[] { "Tom's" }, data.ReadLinkName().Cast<System.Data.DataRow>().Select(r => r["UrlName"]));
             Assert.Equal("http://localhost/a", data.ReadLink("Tom's"));
-            data.DeleteBm("Tom's");
+            data.DeleteLink("Tom's");
             Assert.Empty(data.ReadLinkName());
         }
 
