@@ -35,15 +35,15 @@ namespace autoLogin
             object null1 = null;
             e.Navigate(URL, ref null1, ref null1, ref null1, ref null1);
             e.Visible = true;
-            bool l = true;
-            int kk = 0;
-            bool p = false;
-            while (l)
+            bool loading = true;
+            int misses = 0;
+            bool passwordFilled = false;
+            while (loading)
             {
                 Thread.Sleep(100);
                 if (e.ReadyState == tagREADYSTATE.READYSTATE_COMPLETE)//判断页面是否已经加载完毕
                 {
-                    l = false;
+                    loading = false;
                     // Any exception in the DOM path, including a failed cast, falls back to the
                     // script below, which fills the fields again.
                     try
@@ -61,7 +61,7 @@ namespace autoLogin
                         {
                             if (i.type == "password") // 如果是密码框
                             {
-                                p = true;
+                                passwordFilled = true;
                                 i.value = pwd;
                             }
                         }
@@ -71,10 +71,10 @@ namespace autoLogin
                             {
                                 // Only the first submit input is clicked, and only if a password
                                 // field was filled.
-                                if (i.type == "submit" && p == true) //判断是否按钮button               
+                                if (i.type == "submit" && passwordFilled) //判断是否按钮button               
                                 {
                                     i.click();       //执行点击确定
-                                    p = false;
+                                    passwordFilled = false;
                                     break;
                                 }
                             }
@@ -97,13 +97,13 @@ namespace autoLogin
                 }
                 else
                 {
-                    kk++;
+                    misses++;
                     // Polls run every 100 ms, so 3000 misses is roughly 300 seconds before the
                     // warning shows and polling stops.
-                    if (kk == 3000)//判断网页是不是超时
+                    if (misses == 3000)//判断网页是不是超时
                     {
                         MessageBox.Show("你要打开的网页太慢,请稍后再试~~~");
-                        l = false;
+                        loading = false;
                     }
                 }
             }
